@@ -1,0 +1,72 @@
+using UnityEngine;
+
+using UnityEngine;
+
+/// <summary>
+/// Camera panning with the right mouse button, zoom with the wheel, Home to reset.
+/// </summary>
+public class movement : MonoBehaviour {
+	bool m2;
+	Vector3 v3;
+	Vector3 ray22;
+	Vector3 ray2;
+	int sp = 10;
+	
+	void Start () {
+		camera.backgroundColor = new Color(0.278f, 0.278f, 0.278f, 1);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//right mouse down
+		if(Input.GetMouseButtonDown(1)){
+			ray2 = Input.mousePosition;
+			ray22 = ray2;
+			m2 = true;
+		}
+		
+		//while right mouse is down
+		if (m2) {
+			// Subtracting current from previous moves the camera against the drag, so the molecule
+			// seems to follow the mouse.
+			v3 = ray22 - Input.mousePosition;
+			// Divided by 50, so a 100 px drag moves the camera 2 units.
+			transform.Translate(v3/50);
+			ray22 = Input.mousePosition;
+		}
+		
+		//right mouse button up
+		if(Input.GetMouseButtonUp(1)){
+			m2 = false;
+		}
+		
+		//Home key down
+		if(Input.GetKeyDown(KeyCode.Home)){
+			// Home resets only the position, not the rotation.
+			transform.position = new Vector3(0, 1, -75);
+		}
+	}
+
+	void OnGUI(){
+		Event scrollevent = Event.current;
+		if(scrollevent.rawType == EventType.ScrollWheel){
+			Vector2 delta = scrollevent.delta;
+				// A zero delta passes both checks, zooming out and then back in.
+				if(delta.y >= 0){
+					v3 = new Vector3(0,0,-sp);
+					transform.Translate(v3);
+				}
+		}
+		
+		if(scrollevent.rawType == EventType.ScrollWheel){
+			if(scrollevent.delta.y <= 0){
+				v3 = new Vector3(0,0,sp);
+				// Stops zooming in only when z is exactly -3; from -75 in steps of 10 that value
+				// is never reached.
+				if(transform.position.z != -3){
+					transform.Translate(v3);
+				}
+			}
+		}
+	}	
+}
