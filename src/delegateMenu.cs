@@ -59,7 +59,7 @@ public class DelegateMenu : MonoBehaviour
 
         // MENU INITIATION:
 
-        DirectoryInfo dirInfo = new DirectoryInfo("molecules\\");
+        DirectoryInfo dirInfo = new DirectoryInfo("molecules/");
         // The file list comes from the working directory's molecules folder, not from project
         // assets.
         FileInfo[] info = dirInfo.GetFiles("*.xml");

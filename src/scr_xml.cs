@@ -20,7 +20,7 @@ public class scr_xml : MonoBehaviour {
 		float z=0f;
 		// Attributes are read by position, so the molecule element must keep x, y and z at indexes
 		// 2, 3 and 4.
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element)&&(xmlReader.Name =="molecule")){
 				x=float.Parse(xmlReader.GetAttribute(2));
@@ -36,7 +36,7 @@ public class scr_xml : MonoBehaviour {
 	
 	
 	public int totfinder(){
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="molecule")){
 				// Attribute 1 holds the atom count, and atoms are generated for ids 1 to that
@@ -49,7 +49,7 @@ public class scr_xml : MonoBehaviour {
 	public string namefinder(string str){
 		// This marker is returned when the file has no molecule element.
 		string d="?!@#$";
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+str+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+str+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="molecule")){
 				d=xmlReader.GetAttribute(0);
@@ -60,7 +60,7 @@ public class scr_xml : MonoBehaviour {
 
 	public string groupfinder(string str){
 		string d="?!@#$";
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+str+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+str+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="molecule")){
 				d=xmlReader.GetAttribute(5);
@@ -74,7 +74,7 @@ public class scr_xml : MonoBehaviour {
 	/// posamount+1 if it is absent. Each loop step rereads the file through posamountfinder.
 	/// </summary>
 	public int posnrfinder(int id, int check){
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		int i=0;
 		int v=-1;
 		Debug.Log ("POSNRFINDER id="+id+" check="+check);
@@ -95,7 +95,7 @@ public class scr_xml : MonoBehaviour {
 	/// null.
 	/// </summary>
 	public int posamountfinder(int id){
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")&& (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 				c=xmlReader.GetAttribute(2);
@@ -106,7 +106,7 @@ public class scr_xml : MonoBehaviour {
 	
 	public string colfinder(int type){
 		// Library atoms keep the type at attribute 0 and the colour name at attribute 3.
-		XmlReader xmlReader=XmlReader.Create ("molecules\\library\\library.xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/library/library.xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")&& (type==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 				col=xmlReader.GetAttribute(3);
@@ -116,7 +116,7 @@ public class scr_xml : MonoBehaviour {
 	}
 	
 	public int typefinder(int id){
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")&& (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 				a=System.Convert.ToInt32(xmlReader.GetAttribute(1));
@@ -126,7 +126,7 @@ public class scr_xml : MonoBehaviour {
 	}
 	
 	public int prevfinder(int id){
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")&& (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 				a=System.Convert.ToInt32(xmlReader.GetAttribute(4));
@@ -137,7 +137,7 @@ public class scr_xml : MonoBehaviour {
 	
 	public string tfinder(int id){
 		string rol="s";
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")&& (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 				rol=xmlReader.GetAttribute(2);
@@ -151,7 +151,7 @@ public class scr_xml : MonoBehaviour {
 	/// </summary>
 	public bool schecker (int id){
 		bool check=false;
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()) {
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom") && (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 				int tmp =int.Parse(xmlReader.GetAttribute(3));
@@ -169,7 +169,7 @@ public class scr_xml : MonoBehaviour {
 	/// </summary>
 	public int sfinder (int id, int num){
 		int tmp=0;
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()) {
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom") && (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 			tmp=int.Parse(xmlReader.GetAttribute(3+posamountfinder (id)+num));
@@ -182,7 +182,7 @@ public class scr_xml : MonoBehaviour {
 		/// </summary>
 		public Vector3 specfinder(int id){
 		Vector3 v3 = new Vector3(0,0,0);
-		XmlReader xmlReader=XmlReader.Create ("molecules\\"+DelegateMenu.activefile+".xml");
+		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()) {
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="s") && (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
 			v3.x =float.Parse(xmlReader.GetAttribute(1));
@@ -194,7 +194,7 @@ public class scr_xml : MonoBehaviour {
 	}
 	
 	public string[] library_name_array(){
-	XmlReader xmlReader=XmlReader.Create("molecules\\library\\library.xml");
+	XmlReader xmlReader=XmlReader.Create("molecules/library/library.xml");
 	// This two-element array is returned only if the library element is absent.
 	array = new string[] { "", "" };
     int i = 0;
@@ -219,7 +219,7 @@ public class scr_xml : MonoBehaviour {
 	/// index by index with library_name_array.
 	/// </summary>
 	public float[] library_r_array(){
-	XmlReader xmlReader=XmlReader.Create("molecules\\library\\library.xml");
+	XmlReader xmlReader=XmlReader.Create("molecules/library/library.xml");
 	float[] array =new float[2];
     int i = 0;
 		while (xmlReader.Read ()){
@@ -237,7 +237,7 @@ public class scr_xml : MonoBehaviour {
 	}
 	
 		public float[] library_g_array(){
-	XmlReader xmlReader=XmlReader.Create("molecules\\library\\library.xml");
+	XmlReader xmlReader=XmlReader.Create("molecules/library/library.xml");
 	float[] array =new float[2];
     int i = 0;
 		while (xmlReader.Read ()){
@@ -255,7 +255,7 @@ public class scr_xml : MonoBehaviour {
 	}
 	
 		public float[] library_b_array(){
-	XmlReader xmlReader=XmlReader.Create("molecules\\library\\library.xml");
+	XmlReader xmlReader=XmlReader.Create("molecules/library/library.xml");
 	float[] array =new float[2];
     int i = 0;
 		while (xmlReader.Read ()){
