@@ -81,7 +81,7 @@ public class ViewerTests : IDisposable {
 		for (int i = 0; i < 2; i++) {
 			Assert.Same(oxygen, hydrogens[i].parent);
 			Assert.Equal("mat_white", hydrogens[i].renderer.material.name);
-			Transform stick = Find("atom_" + (i + 2)).GetChild(0);
+			Transform stick = hydrogens[i].GetChild(0);
 			Assert.Equal("mat_grey", stick.renderer.material.name);
 			Near(hydrogens[i].position + (oxygen.position - hydrogens[i].position) * (3f / 8), stick.position);
 			stick = oxygen.GetChild(i + 2);
