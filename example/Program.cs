@@ -76,7 +76,7 @@ public static class Program {
 			mouse = centre;
 			Frames(1, EventType.MouseDown, button);
 			for (int i = 0; i < 5; i++) {
-				mouse = mouse + new Vector3(Number(words[2]), Number(words[3]), 0) / 5;
+				mouse += new Vector3(Number(words[2]), Number(words[3]), 0) / 5;
 				Frames(1);
 			}
 			Frames(1, EventType.MouseUp, button);

@@ -54,8 +54,9 @@ namespace UnityEngine {
 
 		// As in the engine, a script's exception is logged and the frame goes on.
 		static void Send (MonoBehaviour script, string message) {
+			if (script.gameObject.removed) return;
 			MethodInfo method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (method == null || script.gameObject.removed) return;
+			if (method == null) return;
 			try {
 				method.Invoke(script, null);
 			} catch (TargetInvocationException e) {

@@ -23,14 +23,16 @@ namespace UnityEngine {
 	public static class GUI {
 		public static Color color = Color.white;
 
-		public static void Label (Rect position, string text) {
-			Engine.controls.Add(new DrawnControl { kind = "Label", rect = position, text = text, color = color });
-		}
+		public static void Label (Rect position, string text) { Draw("Label", position, text); }
 
 		// True when the frame's mouse-up falls inside it.
 		public static bool Button (Rect position, string text) {
-			Engine.controls.Add(new DrawnControl { kind = "Button", rect = position, text = text, color = color });
+			Draw("Button", position, text);
 			return Event.current.rawType == EventType.MouseUp && position.Contains(Event.current.mousePosition);
+		}
+
+		static void Draw (string kind, Rect position, string text) {
+			Engine.controls.Add(new DrawnControl { kind = kind, rect = position, text = text, color = color });
 		}
 	}
 
