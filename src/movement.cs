@@ -61,9 +61,8 @@ public class movement : MonoBehaviour {
 		if(scrollevent.rawType == EventType.ScrollWheel){
 			if(scrollevent.delta.y <= 0){
 				v3 = new Vector3(0,0,sp);
-				// Stops zooming in only when z is exactly -3; from -75 in steps of 10 that value
-				// is never reached.
-				if(transform.position.z != -3){
+				// Stops zooming in before z would pass -3.
+				if(transform.position.z + sp <= -3){
 					transform.Translate(v3);
 				}
 			}

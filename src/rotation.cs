@@ -74,9 +74,10 @@ public class rotation : MonoBehaviour {
 		
 		//testing time
 		if(Time.fixedTime >= times +120){
-			// Auto-rotation comes back 120 seconds after the last drag, even if it was switched
-			// off with space.
+			// Auto-rotation comes back once, 120 seconds after the last drag; after that space
+			// switches it off until the next drag.
 			autorotate = true;
+			times = float.PositiveInfinity;
 		}
 
 	}

@@ -23,12 +23,13 @@ public class scr_xml : MonoBehaviour {
 		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()){
 			if ((xmlReader.NodeType==XmlNodeType.Element)&&(xmlReader.Name =="molecule")){
-				x=float.Parse(xmlReader.GetAttribute(2));
-				y=float.Parse(xmlReader.GetAttribute(3));
-				z=float.Parse(xmlReader.GetAttribute(4));
+				x=float.Parse(xmlReader.GetAttribute(2), System.Globalization.CultureInfo.InvariantCulture);
+				y=float.Parse(xmlReader.GetAttribute(3), System.Globalization.CultureInfo.InvariantCulture);
+				z=float.Parse(xmlReader.GetAttribute(4), System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 		startpos=new Vector3(x,y,z);
+		xmlReader.Close();
 		return startpos;
 	}
 	
@@ -44,6 +45,7 @@ public class scr_xml : MonoBehaviour {
 				a=System.Convert.ToInt32(xmlReader.GetAttribute(1));
 			}
 		}
+		xmlReader.Close();
 		return a;
 	}
 	public string namefinder(string str){
@@ -55,6 +57,7 @@ public class scr_xml : MonoBehaviour {
 				d=xmlReader.GetAttribute(0);
 			}
 		}
+		xmlReader.Close();
 		return d;
 	}
 
@@ -66,6 +69,7 @@ public class scr_xml : MonoBehaviour {
 				d=xmlReader.GetAttribute(5);
 			}
 		}
+		xmlReader.Close();
 		return d;
 	}
 	
@@ -86,6 +90,7 @@ public class scr_xml : MonoBehaviour {
 				}
 			}		
 		}
+		xmlReader.Close();
 		return i;
 	}
 	
@@ -101,6 +106,7 @@ public class scr_xml : MonoBehaviour {
 				c=xmlReader.GetAttribute(2);
 			}
 		}
+		xmlReader.Close();
 		return c.Length;
 	}
 	
@@ -112,6 +118,7 @@ public class scr_xml : MonoBehaviour {
 				col=xmlReader.GetAttribute(3);
 			}
 		}
+		xmlReader.Close();
 		return col;
 	}
 	
@@ -122,6 +129,7 @@ public class scr_xml : MonoBehaviour {
 				a=System.Convert.ToInt32(xmlReader.GetAttribute(1));
 			}
 		}
+		xmlReader.Close();
 		return a;	
 	}
 	
@@ -132,6 +140,7 @@ public class scr_xml : MonoBehaviour {
 				a=System.Convert.ToInt32(xmlReader.GetAttribute(4));
 			}
 		}
+		xmlReader.Close();
 		return a;	
 	}
 	
@@ -143,6 +152,7 @@ public class scr_xml : MonoBehaviour {
 				rol=xmlReader.GetAttribute(2);
 			}
 		}
+		xmlReader.Close();
 		return rol;	
 	}
 	
@@ -160,6 +170,7 @@ public class scr_xml : MonoBehaviour {
 				}
 			}			
 		}
+		xmlReader.Close();
 		return check;
 	}
 	
@@ -175,6 +186,7 @@ public class scr_xml : MonoBehaviour {
 			tmp=int.Parse(xmlReader.GetAttribute(3+posamountfinder (id)+num));
 			}			
 		}
+		xmlReader.Close();
 		return tmp;
 	}
 		/// <summary>
@@ -185,11 +197,12 @@ public class scr_xml : MonoBehaviour {
 		XmlReader xmlReader=XmlReader.Create ("molecules/"+DelegateMenu.activefile+".xml");
 		while (xmlReader.Read ()) {
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="s") && (id==System.Convert.ToInt32(xmlReader.GetAttribute(0)))){
-			v3.x =float.Parse(xmlReader.GetAttribute(1));
-			v3.y =float.Parse(xmlReader.GetAttribute(2));
-			v3.z =float.Parse(xmlReader.GetAttribute(3));
+			v3.x =float.Parse(xmlReader.GetAttribute(1), System.Globalization.CultureInfo.InvariantCulture);
+			v3.y =float.Parse(xmlReader.GetAttribute(2), System.Globalization.CultureInfo.InvariantCulture);
+			v3.z =float.Parse(xmlReader.GetAttribute(3), System.Globalization.CultureInfo.InvariantCulture);
 			}			
 		}
+		xmlReader.Close();
 		return v3;
 	}
 	
@@ -211,6 +224,7 @@ public class scr_xml : MonoBehaviour {
 			}
 		}
 		
+		xmlReader.Close();
 		return array;
 	}
 	
@@ -228,11 +242,12 @@ public class scr_xml : MonoBehaviour {
 				array=new float[size];
 			}
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")){
-				array [i]=float.Parse (xmlReader.GetAttribute (4));
+				array [i]=float.Parse (xmlReader.GetAttribute (4), System.Globalization.CultureInfo.InvariantCulture);
 				i++;
 			}
 		}
 		
+		xmlReader.Close();
 		return array;
 	}
 	
@@ -246,11 +261,12 @@ public class scr_xml : MonoBehaviour {
 				array=new float[size];
 			}
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")){
-				array [i]=float.Parse (xmlReader.GetAttribute (5));
+				array [i]=float.Parse (xmlReader.GetAttribute (5), System.Globalization.CultureInfo.InvariantCulture);
 				i++;
 			}
 		}
 		
+		xmlReader.Close();
 		return array;
 	}
 	
@@ -264,10 +280,11 @@ public class scr_xml : MonoBehaviour {
 				array = new float[size];
 			}
 			if ((xmlReader.NodeType==XmlNodeType.Element) && (xmlReader.Name =="atom")){
-				array [i]=float.Parse (xmlReader.GetAttribute (6));
+				array [i]=float.Parse (xmlReader.GetAttribute (6), System.Globalization.CultureInfo.InvariantCulture);
 				i++;
 			}
 		}
+		xmlReader.Close();
 		return array;
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -8,7 +9,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test starts the viewer as example/ does, in a temporary working folder with its own copies of
-// molecules/ and Resources/, and works it with the start's commands.
+// molecules/ and Resources/, under a culture that writes decimals with a comma, and works it with the
+// start's commands.
 public class ViewerTests : IDisposable {
 	static readonly Dictionary<string, string[]> Molecules = new Dictionary<string, string[]> {
 		{ "water", new[] { "Water", "Anorganisch" } },
@@ -18,6 +20,7 @@ public class ViewerTests : IDisposable {
 		{ "ethyn", new[] { "Ethyn", "Koolwaterstoffen" } },
 	};
 	readonly string home = Directory.GetCurrentDirectory();
+	readonly CultureInfo culture = CultureInfo.CurrentCulture;
 	readonly string folder = Directory.CreateTempSubdirectory().FullName;
 
 	public ViewerTests () {
@@ -31,11 +34,13 @@ public class ViewerTests : IDisposable {
 			}
 		}
 		Directory.SetCurrentDirectory(folder);
+		CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
 		Program.Start();
 		Program.Run("wait 0.1");
 	}
 
 	public void Dispose () {
+		CultureInfo.CurrentCulture = culture;
 		Directory.SetCurrentDirectory(home);
 		Directory.Delete(folder, true);
 	}
@@ -202,6 +207,8 @@ public class ViewerTests : IDisposable {
 		Assert.False(turning.autorotate);
 		Program.Run("wait 120");
 		Assert.True(turning.autorotate);
+		Program.Run("key Space");
+		Assert.False(turning.autorotate);
 	}
 
 	[Fact]
