@@ -7,7 +7,6 @@ using UnityEngine;
 public class Control : MonoBehaviour {
 
     private string str1;
-    private string str2;
     void Start () {
 	
 	}

@@ -7,10 +7,6 @@ using System.IO;
 /// </summary>
 public class DelegateMenu : MonoBehaviour
 {
-    
-    private delegate void MenuDelegate();
-
-    private MenuDelegate menuFunction;
 
     private float buttonHeight = 27;
     private float buttonWidth = 130;

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using UnityEngine;
-
 /// <summary>
 /// Camera panning with the right mouse button, zoom with the wheel, Home to reset.
 /// </summary>

@@ -8,7 +8,6 @@ public class rotation : MonoBehaviour {
 	
 	Vector3 ray1;
 	Vector3 ray11;
-	Vector3 ray3;
 	bool m1;
 	float a;
 	Vector3 v3 = Vector3.zero;

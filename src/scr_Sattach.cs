@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class scr_Sattach : MonoBehaviour {
 	
-	GameObject obj;
 	public string str1;
 	
 	public int id;
