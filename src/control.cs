@@ -31,8 +31,7 @@ public class Control : MonoBehaviour {
 
 
             // Only the object named atom_1 is removed before the new model is built.
-            GameObject temp = GameObject.Find("atom_1");
-            DestroyImmediate(temp);
+            DestroyImmediate(GameObject.Find("atom_1"));
             
             str1 = DelegateMenu.activefile;
             scr2.start(str1);

@@ -28,7 +28,6 @@ public class DelegateMenu : MonoBehaviour
     public string[] filey;
     public string[] grp;
     private string string1;
-    private int i;
     private int a;
     private int p;
 
@@ -69,9 +68,8 @@ public class DelegateMenu : MonoBehaviour
 
         foreach (FileInfo f in info){
 
-            i = f.Name.Length;
             // Strips the four characters of the ".xml" extension, so "water.xml" becomes "water".
-            filey[a] = f.Name.Substring(0, ((i) - 4));
+            filey[a] = f.Name.Substring(0, f.Name.Length - 4);
 
 
             Debug.Log("FILE FOUND: " + filey[a]);

@@ -7,7 +7,6 @@ public class movement : MonoBehaviour {
 	bool m2;
 	Vector3 v3;
 	Vector3 ray22;
-	Vector3 ray2;
 	int sp = 10;
 	
 	void Start () {
@@ -18,8 +17,7 @@ public class movement : MonoBehaviour {
 	void Update () {
 		//right mouse down
 		if(Input.GetMouseButtonDown(1)){
-			ray2 = Input.mousePosition;
-			ray22 = ray2;
+			ray22 = Input.mousePosition;
 			m2 = true;
 		}
 		
@@ -48,9 +46,8 @@ public class movement : MonoBehaviour {
 	void OnGUI(){
 		Event scrollevent = Event.current;
 		if(scrollevent.rawType == EventType.ScrollWheel){
-			Vector2 delta = scrollevent.delta;
 				// A zero delta passes both checks, zooming out and then back in.
-				if(delta.y >= 0){
+				if(scrollevent.delta.y >= 0){
 					v3 = new Vector3(0,0,-sp);
 					transform.Translate(v3);
 				}

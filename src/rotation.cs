@@ -6,7 +6,6 @@ using UnityEngine;
 public class rotation : MonoBehaviour {
 	public bool autorotate = true;
 	
-	Vector3 ray1;
 	Vector3 ray11;
 	bool m1;
 	float a;
@@ -35,8 +34,7 @@ public class rotation : MonoBehaviour {
 	void Update () {
 		//left mouse down
 		if(Input.GetMouseButtonDown(0)){
-			ray1 = Input.mousePosition;
-			ray11 = ray1;
+			ray11 = Input.mousePosition;
 			m1 = true;
 		}
 		

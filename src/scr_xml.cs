@@ -14,7 +14,6 @@ public class scr_xml : MonoBehaviour {
 	
 		
 	public Vector3 startposfinder(){
-		Vector3 startpos;
 		float x=0f;
 		float y=0f;
 		float z=0f;
@@ -28,9 +27,8 @@ public class scr_xml : MonoBehaviour {
 				z=float.Parse(xmlReader.GetAttribute(4), System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
-		startpos=new Vector3(x,y,z);
 		xmlReader.Close();
-		return startpos;
+		return new Vector3(x,y,z);
 	}
 	
 	
