@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Control : MonoBehaviour {
 
-    private string str1;
+    private string loadedfile;
     void Start () {
 	
 	}
@@ -14,28 +14,28 @@ public class Control : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 			
-			    scr_generate scr2 = GetComponent<scr_generate>();
+			    scr_generate generator = GetComponent<scr_generate>();
 
         if (Time.timeSinceLevelLoad == 10) {
 
 
-            str1 = DelegateMenu.activefile;
-            scr2.start(str1);
-            Debug.Log("CONTROL STARTUP sended command to load: " + str1 + ".xml");
+            loadedfile = DelegateMenu.activefile;
+            generator.start(loadedfile);
+            Debug.Log("CONTROL STARTUP sended command to load: " + loadedfile + ".xml");
         }
 
 
         // Any difference from the last loaded name triggers a reload, including the first frame
         // after the menu picks a file.
-        if (str1 != DelegateMenu.activefile) {
+        if (loadedfile != DelegateMenu.activefile) {
 
 
             // Only the object named atom_1 is removed before the new model is built.
             DestroyImmediate(GameObject.Find("atom_1"));
             
-            str1 = DelegateMenu.activefile;
-            scr2.start(str1);
-            Debug.Log("CONTROL UPDATE sended command to load: " + str1 + ".xml");
+            loadedfile = DelegateMenu.activefile;
+            generator.start(loadedfile);
+            Debug.Log("CONTROL UPDATE sended command to load: " + loadedfile + ".xml");
         }
 
 	}

@@ -18,7 +18,7 @@ public class DelegateMenu : MonoBehaviour
     private float screenHeight = Screen.height;
     private float screenWidth = Screen.width;
 
-    private bool menuweergeven;
+    private bool menuverborgen;
      public bool menuladen;
 
     private int screenshotCount;
@@ -27,7 +27,7 @@ public class DelegateMenu : MonoBehaviour
 
     public string[] filey;
     public string[] grp;
-    private string string1;
+    private string groupname;
     private int a;
     private int p;
 
@@ -91,18 +91,18 @@ public class DelegateMenu : MonoBehaviour
         // Builds a list of distinct groups in first-seen order; p is the next free slot and never
         // exceeds the file count.
         foreach(string s in filey){
-            string1 = xmls.groupfinder(s);
+            groupname = xmls.groupfinder(s);
             bool already = false;
             for (a = 0; a <= filey.Length -1; a++)
             {
-                if (grp[a] == string1)
+                if (grp[a] == groupname)
                 {
                     already = true;
                 }
             }
 
             if(already == false){
-                grp[p] = string1;
+                grp[p] = groupname;
                 p++;
             }
         }
@@ -121,8 +121,8 @@ public class DelegateMenu : MonoBehaviour
     {
         scr_xml xmls = GetComponent<scr_xml>();
 
-        // menuweergeven true means the menu is hidden, so only the restore button is drawn.
-        if (!menuweergeven)
+        // While the menu is hidden, only the restore button is drawn.
+        if (!menuverborgen)
         {
             GUI.Label(new Rect(10,2,Screen.width, 22), fullname);
 
@@ -136,7 +136,7 @@ public class DelegateMenu : MonoBehaviour
             // drawn on their own.
             if (GUI.Button(new Rect(3, (screenHeight - 3) - (buttonHeight * 5.5f), buttonWidth, buttonHeight), "Menu verbergen"))
             {
-                menuweergeven = true;
+                menuverborgen = true;
                 legenda = false;
                 menuladen = false;
                 groupview = false;
@@ -169,11 +169,11 @@ public class DelegateMenu : MonoBehaviour
             }
         }
 
-        if (menuweergeven)
+        if (menuverborgen)
         {
             if (GUI.Button(new Rect(3, screenHeight - buttonHeight - 3, buttonWidth, buttonHeight), "Menu weergeven"))
             {
-                menuweergeven = false;
+                menuverborgen = false;
             }
         }
 
@@ -240,9 +240,9 @@ public class DelegateMenu : MonoBehaviour
             // entries leave no gaps.
             int a = 0; int p = 1; 
             foreach (string s in filey){
-                string1 = xmls.groupfinder(s);
+                groupname = xmls.groupfinder(s);
 
-                if (activegroup == string1)
+                if (activegroup == groupname)
                 {
                     if (GUI.Button(new Rect(3 + 6 + (buttonWidth * 2), (screenHeight - 3) - (buttonHeight * (1.1f * p)),
                               buttonWidth, buttonHeight), s))

@@ -4,9 +4,9 @@ using UnityEngine;
 /// Camera panning with the right mouse button, zoom with the wheel, Home to reset.
 /// </summary>
 public class movement : MonoBehaviour {
-	bool m2;
+	bool dragging;
 	Vector3 v3;
-	Vector3 ray22;
+	Vector3 lastmouse;
 	int sp = 10;
 	
 	void Start () {
@@ -17,23 +17,23 @@ public class movement : MonoBehaviour {
 	void Update () {
 		//right mouse down
 		if(Input.GetMouseButtonDown(1)){
-			ray22 = Input.mousePosition;
-			m2 = true;
+			lastmouse = Input.mousePosition;
+			dragging = true;
 		}
 		
 		//while right mouse is down
-		if (m2) {
+		if (dragging) {
 			// Subtracting current from previous moves the camera against the drag, so the molecule
 			// seems to follow the mouse.
-			v3 = ray22 - Input.mousePosition;
+			v3 = lastmouse - Input.mousePosition;
 			// Divided by 50, so a 100 px drag moves the camera 2 units.
 			transform.Translate(v3/50);
-			ray22 = Input.mousePosition;
+			lastmouse = Input.mousePosition;
 		}
 		
 		//right mouse button up
 		if(Input.GetMouseButtonUp(1)){
-			m2 = false;
+			dragging = false;
 		}
 		
 		//Home key down

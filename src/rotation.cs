@@ -6,12 +6,12 @@ using UnityEngine;
 public class rotation : MonoBehaviour {
 	public bool autorotate = true;
 	
-	Vector3 ray11;
-	bool m1;
+	Vector3 lastmouse;
+	bool dragging;
 	float a;
 	Vector3 v3 = Vector3.zero;
 	Vector3 pos;
-	float point = 4f;
+	float sensitivity = 4f;
 	public float times;
 	
 	//vecoter for rotating
@@ -34,8 +34,8 @@ public class rotation : MonoBehaviour {
 	void Update () {
 		//left mouse down
 		if(Input.GetMouseButtonDown(0)){
-			ray11 = Input.mousePosition;
-			m1 = true;
+			lastmouse = Input.mousePosition;
+			dragging = true;
 		}
 		
 		//spacebar down
@@ -45,12 +45,12 @@ public class rotation : MonoBehaviour {
 		
 		//left mouse up
 		if(Input.GetMouseButtonUp(0)){
-			m1 = false;
+			dragging = false;
 		}
 		
 		//while left mouse is down
-		if(m1){
-			v3 = ray11 - Input.mousePosition;
+		if(dragging){
+			v3 = lastmouse - Input.mousePosition;
 			a=v3.x;
 			v3.x = v3.y;
 			// Swapping x and y turns the drag direction into an axis at right angles to it on
@@ -58,8 +58,8 @@ public class rotation : MonoBehaviour {
 			v3.y=-a;
 			// Always turns 4 degrees per frame while the mouse moves, whatever the drag length; a
 			// zero drag gives a zero axis.
-			transform.RotateAround(pos, v3, point); //<- control sensitivity with point
-			ray11 = Input.mousePosition;
+			transform.RotateAround(pos, v3, sensitivity);
+			lastmouse = Input.mousePosition;
 			times = Time.fixedTime;
 			autorotate = false;
 		}

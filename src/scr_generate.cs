@@ -37,24 +37,24 @@ public class scr_generate : MonoBehaviour {
 		GameObject atom = GameObject.CreatePrimitive (PrimitiveType.Sphere);
 		atom.name="atom_"+id;
 		atom.transform.localScale = new Vector3(5,5,5);
-		GameObject prefab;
+		GameObject bindingatom;
 		if (prev!=0){
-			prefab=GameObject.Find ("atom_"+prev);//bindingatom
+			bindingatom=GameObject.Find ("atom_"+prev);
 			v3=rot (prev,posnr,posamount);
 			// The atom starts from the bonding atom's pose. It is turned around that atom's right,
 			// up and forward axes in that order, then moved 8 units along its own up axis, then
 			// flipped 180 degrees about x so its up axis points back at the bonding atom.
-			atom.transform.position=prefab.transform.position;
-			atom.transform.rotation=prefab.transform.rotation;
-			atom.transform.RotateAround(prefab.transform.position,prefab.transform.right,v3.x);
-			atom.transform.RotateAround(prefab.transform.position,prefab.transform.up,v3.y);
-			atom.transform.RotateAround(prefab.transform.position,prefab.transform.forward, v3.z);
+			atom.transform.position=bindingatom.transform.position;
+			atom.transform.rotation=bindingatom.transform.rotation;
+			atom.transform.RotateAround(bindingatom.transform.position,bindingatom.transform.right,v3.x);
+			atom.transform.RotateAround(bindingatom.transform.position,bindingatom.transform.up,v3.y);
+			atom.transform.RotateAround(bindingatom.transform.position,bindingatom.transform.forward, v3.z);
 			atom.transform.Translate(new Vector3(0,8,0));
 			atom.transform.Rotate (180,0,0);
 			
 			// Parenting lets the rotation component on the root turn the whole molecule, since
 			// each branch follows its bonding atom.
-			atom.transform.parent=prefab.transform;
+			atom.transform.parent=bindingatom.transform;
 			Debug.Log("GENERATE Created "+atom.name+" of type "+type+" after rotating it: " + v3.x + "," + v3.y + "," + v3.z + " with posnr "+posnr + " and posamount "+posamount+ " on pos "+atom.transform.position);
 		}
 		if (prev==0){
