@@ -81,13 +81,13 @@ public class ViewerTests : IDisposable {
 		Near(new Vector3(0, 1, 3), oxygen.position);
 		Near(oxygen.position + oxygen.up * 8, hydrogens[0].position);
 		Near(oxygen.position + Quaternion.AngleAxis(104.5f, oxygen.forward) * oxygen.up * 8, hydrogens[1].position);
-		Assert.Equal("mat_red", oxygen.renderer.material.name);
+		Assert.Equal("mat_red", oxygen.gameObject.renderer.material.name);
 		Assert.NotNull(oxygen.GetComponent<rotation>());
 		for (int i = 0; i < 2; i++) {
 			Assert.Same(oxygen, hydrogens[i].parent);
-			Assert.Equal("mat_white", hydrogens[i].renderer.material.name);
+			Assert.Equal("mat_white", hydrogens[i].gameObject.renderer.material.name);
 			Transform stick = hydrogens[i].GetChild(0);
-			Assert.Equal("mat_grey", stick.renderer.material.name);
+			Assert.Equal("mat_grey", stick.gameObject.renderer.material.name);
 			Near(hydrogens[i].position + (oxygen.position - hydrogens[i].position) * (3f / 8), stick.position);
 			stick = oxygen.GetChild(i + 2);
 			Assert.Equal("attach" + i, stick.gameObject.name);
@@ -120,7 +120,7 @@ public class ViewerTests : IDisposable {
 		Assert.Equal(Molecules[file][0], Title);
 		Assert.DoesNotContain(old, Engine.objects);
 		Assert.Equal(file == "water" ? 3 : 5, AtomCount);
-		Assert.Equal(file == "water" ? "mat_red" : "mat_black", Find("atom_1").renderer.material.name);
+		Assert.Equal(file == "water" ? "mat_red" : "mat_black", GameObject.Find("atom_1").renderer.material.name);
 	}
 
 	[Fact]

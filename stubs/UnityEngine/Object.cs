@@ -73,7 +73,6 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T>(); }
 
